@@ -1,0 +1,32 @@
+using System;
+using UnityEngine;
+using UnityEngine.SceneManagement;
+
+[Serializable]
+public class end3to4 : MonoBehaviour
+{
+	public bool trig;
+	public virtual void OnTriggerEnter(Collider other)
+	{
+		if (other.tag == "Player")
+		{
+			trig = true;
+		}
+	}
+	public virtual void OnTriggerExit(Collider other)
+	{
+		if (other.tag == "Player")
+		{
+			trig = false;
+		}
+	}
+	public virtual void Update()
+	{
+		bool a = true;
+		// Loads map4 on the first Update after the player enters; exiting clears the flag.
+		if (trig == a)
+		{
+			SceneManager.LoadScene("map4");
+		}
+	}
+}

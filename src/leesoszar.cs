@@ -1,0 +1,49 @@
+using UnityEngine;
+
+public class leesoszar : MonoBehaviour 
+{
+
+  public bool isTriggered;
+  public bool trig;
+  public GameObject ob;
+  public Animation anim;
+  public bool megy = false;
+  public AudioSource sound;
+
+    void OnTriggerEnter(Collider other) 
+  {
+      if (other.tag == "Player")
+        trig = true;
+  }
+
+  void OnTriggerExit(Collider other) 
+  {
+      if (other.tag == "Player")
+        trig = false;
+  }
+
+	// Use this for initialization
+	void Start () 
+  {
+		anim = GetComponent<Animation>();
+    sound = GetComponent<AudioSource>();	
+	}
+	
+	// Update is called once per frame
+	void Update () 
+  {
+      bool Yes = true;
+      // megy latches, so the sound and animation run only on the first entry.
+      if (trig == Yes && !megy)
+      {
+         sound.Play();
+         anim.Play();
+         megy = true;
+      }
+
+      // ob is destroyed on the first frame the "leesoszar" clip is not playing after the start.
+      if (!anim.IsPlaying("leesoszar") && megy == Yes)
+          Destroy(ob);
+
+	}
+}

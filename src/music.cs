@@ -1,0 +1,55 @@
+using UnityEngine;
+using System.Collections;
+
+public class music : MonoBehaviour {
+  public AudioSource sound;
+
+  void Start () 
+  {
+      bool Yes = true;
+      sound = GetComponent<AudioSource>();
+      // zene.megy is static, so the on/off state of the music survives scene reloads.
+      if (zene.megy == Yes)
+      sound.Play();
+      else sound.Stop();
+  }   
+
+   void Update()
+   {
+      bool Yes = true;
+      KeyCode Numkey1 = KeyCode.JoystickButton3;
+      KeyCode Numkey2 = KeyCode.M;
+      // GetKey is true on every held frame, and the flag changes only after 1 s. Holding the key
+      // keeps calling Stop or Play until then.
+      if (Input.GetKey(Numkey1) || Input.GetKey(Numkey2))
+      if (zene.megy == Yes)
+      {
+          sound.Stop();
+          StartCoroutine(idozito());
+      }
+      if (Input.GetKey(Numkey1) || Input.GetKey(Numkey2))
+      if (!zene.megy)
+      {
+          sound.Play();
+          StartCoroutine(idozito1());
+      }
+
+      KeyCode Numkey3 = KeyCode.JoystickButton5;
+      KeyCode Numkey4 = KeyCode.JoystickButton4;
+      // Holding both shoulder buttons together reloads the current level.
+      if (Input.GetKey(Numkey3) && Input.GetKey(Numkey4))
+          UnityEngine.SceneManagement.SceneManager.LoadScene(Application.loadedLevelName);
+
+   }
+    IEnumerator idozito()
+    {
+       
+        yield return new WaitForSeconds(1);
+        zene.megy = false;
+    }
+    IEnumerator idozito1()
+    {
+         yield return new WaitForSeconds(1);
+         zene.megy = true;
+    }
+}

@@ -1,0 +1,83 @@
+using UnityEngine;
+using System.Collections;
+
+/// <summary>
+/// Reacts to the enemy, not the player, and each hit lowers the boss HP.
+/// </summary>
+public class teglaoff2 : MonoBehaviour {
+
+     public bool isTriggered ;
+     
+      public GameObject obj1;
+    
+     public GameObject obj2;
+     public GameObject obj3;
+     public GameObject obj4;
+     public bool megy = false;
+     public bool trig = false;
+	 public AudioSource sound;
+
+      void OnTriggerEnter(Collider other) 
+	{
+
+		    if (other.tag == "enemy")
+		    {
+		         trig = true;
+		    }
+	}
+
+void OnTriggerExit(Collider other) 
+	{
+		 if (other.tag == "enemy")
+		    {
+		         trig = false;
+		    }
+	}
+ 
+ void Start () {
+ 
+  sound = GetComponent<AudioSource>();
+ }
+ 
+ void  Update () {
+ bool igaz = true;
+ 
+ // While no enemy is inside, obj3 moves every frame that gomb2.lo is true, at 3 and 40 units per
+ // second.
+ if (trig == false)
+ 
+  if (((gomb2)GameObject.Find("gomb2").GetComponent(typeof(gomb2))).lo == igaz)
+  
+obj3.transform.Translate(-Time.deltaTime*3, -Time.deltaTime*40 ,0) ;
+  
+ 
+ 
+  // megy makes this run once per component, so the boss loses exactly 1 HP.
+  if ((trig == igaz) && (megy == false))
+  
+  {
+  ((gomb2)GameObject.Find ("gomb2").GetComponent(typeof(gomb2))).lo = false ;
+  ((bosshp)GameObject.Find("HP").GetComponent(typeof(bosshp))).hp =  ((bosshp)GameObject.Find("HP").GetComponent(typeof(bosshp))).hp - 1 ;
+   // Above 3 HP the value a on the enemy's bossforog rises by 20 with each hit.
+   if (((bosshp)GameObject.Find("HP").GetComponent(typeof(bosshp))).hp > 3)
+ 
+ ((bossforog)GameObject.Find("enemy").GetComponent(typeof(bossforog))).a = ((bossforog)GameObject.Find("enemy").GetComponent(typeof(bossforog))).a+20 ;
+   
+    // At exactly 3 HP obj4 appears, and only on the hit that lands there.
+    if (((bosshp)GameObject.Find("HP").GetComponent(typeof(bosshp))).hp == 3)
+ 
+ obj4.SetActive(true);
+   
+  StartCoroutine(time());
+  sound.Play();
+  megy = true;
+  }
+  }
+  
+  	IEnumerator time() {
+	
+	yield return new WaitForSeconds(0.14f);
+	obj1.SetActive (false);
+    obj2.SetActive (true);
+	}
+}

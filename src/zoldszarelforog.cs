@@ -1,0 +1,51 @@
+using UnityEngine;
+
+/// <summary>
+/// Plays the animation once on the first player entry.
+/// </summary>
+public class zoldszarelforog : MonoBehaviour {
+
+     public bool isTriggered ;
+     public bool trig = false;
+     public Animation anim;
+     public bool megy = false;
+   
+
+
+
+void OnTriggerEnter(Collider other) 
+	{
+		    if (other.tag == "Player")
+		    {
+		         trig = true;
+		    }
+	}
+
+void OnTriggerExit(Collider other) 
+	{
+		 if (other.tag == "Player")
+		    {
+		         trig = false;
+		    }
+	}
+
+ 
+
+ void Start () 
+ 
+ {
+  anim = GetComponent<Animation>();
+ }
+ 
+ void  Update () 
+ {
+  bool igaz = true;
+ // Later entries are ignored once megy is set.
+ if (trig == igaz && (megy == false))
+  {
+   anim.Play();
+   megy = true;
+  }
+ }
+ 
+ }
