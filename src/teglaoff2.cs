@@ -57,14 +57,14 @@ obj3.transform.Translate(-Time.deltaTime*3, -Time.deltaTime*40 ,0) ;
   
   {
   ((gomb2)GameObject.Find ("gomb2").GetComponent(typeof(gomb2))).lo = false ;
-  ((bosshp)GameObject.Find("HP").GetComponent(typeof(bosshp))).hp =  ((bosshp)GameObject.Find("HP").GetComponent(typeof(bosshp))).hp - 1 ;
-   // Above 3 HP the value a on the enemy's bossforog rises by 20 with each hit.
-   if (((bosshp)GameObject.Find("HP").GetComponent(typeof(bosshp))).hp > 3)
+  ((bosshp)GameObject.Find("HP").GetComponent(typeof(bosshp))).Hitpoints =  ((bosshp)GameObject.Find("HP").GetComponent(typeof(bosshp))).Hitpoints - 1 ;
+   // Above 3 HP the RotationSpeed of the enemy's bossforog rises by 20 with each hit.
+   if (((bosshp)GameObject.Find("HP").GetComponent(typeof(bosshp))).Hitpoints > 3)
  
- ((bossforog)GameObject.Find("enemy").GetComponent(typeof(bossforog))).a = ((bossforog)GameObject.Find("enemy").GetComponent(typeof(bossforog))).a+20 ;
+ ((bossforog)GameObject.Find("enemy").GetComponent(typeof(bossforog))).RotationSpeed = ((bossforog)GameObject.Find("enemy").GetComponent(typeof(bossforog))).RotationSpeed+20 ;
    
     // At exactly 3 HP obj4 appears, and only on the hit that lands there.
-    if (((bosshp)GameObject.Find("HP").GetComponent(typeof(bosshp))).hp == 3)
+    if (((bosshp)GameObject.Find("HP").GetComponent(typeof(bosshp))).Hitpoints == 3)
  
  obj4.SetActive(true);
    
