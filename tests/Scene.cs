@@ -11,7 +11,7 @@ namespace Tests
     public abstract class Scene
     {
         protected const float Frame = 0.01f;
-        protected readonly GameObject player;
+        protected GameObject player;
 
         protected Scene()
         {
