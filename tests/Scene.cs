@@ -36,6 +36,13 @@ namespace Tests
             return thing;
         }
 
+        protected static GameObject Hidden(string name)
+        {
+            var thing = new GameObject(name);
+            thing.SetActive(false);
+            return thing;
+        }
+
         // A zone with the script, a sound and an animation clip of the given name and length.
         protected static T Zone<T>(string name = null, string clip = "clip", float length = 1) where T : MonoBehaviour, new()
         {
