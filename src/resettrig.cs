@@ -7,6 +7,8 @@ public class resettrig : MonoBehaviour {
 
  public GameObject ob;
  public bool trig = false;
+ // The ob kept by an earlier reload; the copy that the reloaded scene brings is dropped for it.
+ static GameObject kept;
 
     void OnTriggerEnter(Collider other) 
 	{
@@ -25,7 +27,11 @@ void OnTriggerExit(Collider other)
 	}
 
  void Start () {
- 
+ if (kept && kept != ob)
+  {
+   Destroy (ob);
+   ob = kept;
+  }
  }
  
  void  Update () 
@@ -33,7 +39,8 @@ void OnTriggerExit(Collider other)
  bool igaz = true;
  if (trig == igaz)
   {
-      // Keeps ob alive across the reload started on the next line.
+      // Keeps ob alive across the reload started below.
+      kept = ob;
       GameObject.DontDestroyOnLoad (ob);
    UnityEngine.SceneManagement.SceneManager.LoadScene(Application.loadedLevelName);
    }

@@ -255,6 +255,11 @@ namespace Tests
             Assert.False(player);
             Assert.True(reset.ob);
             Assert.Equal("map1", Application.loadedLevelName);
+            var again = Zone<resettrig>();
+            var copy = again.ob = Thing("ob");
+            Engine.Step(Frame);
+            Assert.False(copy);
+            Assert.Same(reset.ob, again.ob);
 
             player = Player();
             var kept = Thing("kept");
@@ -274,13 +279,19 @@ namespace Tests
         [Fact]
         public void MusicOutlastsReloadsFollowsZeneMegyAndTogglesOnItsKeys()
         {
-            var keeper = new GameObject("zene");
-            keeper.SetActive(false);
-            var box = keeper.AddComponent<zene>();
-            box.ob = new GameObject("music");
-            keeper.SetActive(true);
-            var tune = box.ob.AddComponent<music>();
-            box.ob.AddComponent<AudioSource>();
+            zene Keeper()
+            {
+                var keeper = new GameObject("zene");
+                keeper.SetActive(false);
+                var box = keeper.AddComponent<zene>();
+                box.ob = new GameObject("music");
+                keeper.SetActive(true);
+                box.ob.AddComponent<music>();
+                box.ob.AddComponent<AudioSource>();
+                return box;
+            }
+            var first = Keeper();
+            var tune = first.ob.GetComponent<music>();
             Engine.Step(Frame);
             Assert.True(Playing(tune));
 
@@ -300,8 +311,12 @@ namespace Tests
             Engine.Hold(KeyCode.JoystickButton5);
             Engine.Step(Frame);
             Assert.False(player);
-            Assert.False(keeper);
+            Assert.False(first);
             Assert.True(tune);
+            var again = Keeper();
+            Engine.Step(Frame);
+            Assert.False(again.ob);
+            Assert.True(Playing(tune));
 
             Engine.Reset("map1");
             zene.megy = false;

@@ -35,7 +35,7 @@ namespace UnityEngine
         // A fresh start of the player in the named scene, with no objects yet.
         public static void Reset(string level)
         {
-            objects.Clear();
+            foreach (var g in objects.ToList()) Object.Destroy(g);
             held.Clear();
             sceneToLoad = null;
             clock = 0;
