@@ -49,13 +49,13 @@ public class enemymove : MonoBehaviour
 		bool flag = true;
 		balra = ((enemytrigger1)obj1.GetComponent(typeof(enemytrigger1))).trig;
 		jobbra = ((enemytrigger2)obj2.GetComponent(typeof(enemytrigger2))).trig;
-		if (jobbra == flag)
+		if (jobbra == flag && !trig)
 		{
 			irany = 0;
 		}
 		// Checked after the right marker, so if both markers report a hit in one frame the enemy
 		// heads right.
-		if (balra == flag)
+		if (balra == flag && !trig)
 		{
 			irany = 1;
 		}

@@ -28,8 +28,8 @@ public class gomb2 : MonoBehaviour {
           {
               rend.material.mainTexture = mat3;
               lo = true;
-              // This starts every frame while both buttons are pressed, so several coroutines can
-              // run. Each one resets both buttons after 0.5 s.
+              // This starts every frame while both buttons are pressed; the first one to finish
+              // resets both buttons after 0.5 s and stops the rest.
               StartCoroutine(idozito());
           }
       
@@ -44,5 +44,6 @@ public class gomb2 : MonoBehaviour {
       rend.material.mainTexture = mat1;
       GameObject.Find("gomb1").GetComponent<gomb1>().benyomva = false;
       benyomva = false;
+      StopAllCoroutines();
   }
 }

@@ -19,15 +19,15 @@ public class music : MonoBehaviour {
       bool Yes = true;
       KeyCode Numkey1 = KeyCode.JoystickButton3;
       KeyCode Numkey2 = KeyCode.M;
-      // GetKey is true on every held frame, and the flag changes only after 1 s. Holding the key
-      // keeps calling Stop or Play until then.
-      if (Input.GetKey(Numkey1) || Input.GetKey(Numkey2))
+      // GetKeyDown is true only on the frame the key goes down, so holding the key toggles once; the
+      // flag changes 1 s later.
+      if (Input.GetKeyDown(Numkey1) || Input.GetKeyDown(Numkey2))
       if (zene.megy == Yes)
       {
           sound.Stop();
           StartCoroutine(idozito());
       }
-      if (Input.GetKey(Numkey1) || Input.GetKey(Numkey2))
+      if (Input.GetKeyDown(Numkey1) || Input.GetKeyDown(Numkey2))
       if (!zene.megy)
       {
           sound.Play();

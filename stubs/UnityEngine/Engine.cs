@@ -17,6 +17,7 @@ namespace UnityEngine
     public static class Input
     {
         public static bool GetKey(KeyCode key) => Engine.held.Contains(key);
+        public static bool GetKeyDown(KeyCode key) => Engine.down.Contains(key);
     }
 
     public static class Application
@@ -27,7 +28,7 @@ namespace UnityEngine
     public static class Engine
     {
         internal static readonly List<GameObject> objects = new List<GameObject>();
-        internal static readonly HashSet<KeyCode> held = new HashSet<KeyCode>();
+        internal static readonly HashSet<KeyCode> held = new HashSet<KeyCode>(), down = new HashSet<KeyCode>();
         internal static string sceneToLoad;
         internal static double clock;
         internal static int frame;
@@ -37,6 +38,7 @@ namespace UnityEngine
         {
             foreach (var g in objects.ToList()) Object.Destroy(g);
             held.Clear();
+            down.Clear();
             sceneToLoad = null;
             clock = 0;
             frame = 0;
@@ -44,7 +46,11 @@ namespace UnityEngine
             Application.loadedLevelName = level;
         }
 
-        public static void Hold(KeyCode key) => held.Add(key);
+        // A key goes down on the next frame's Update.
+        public static void Hold(KeyCode key)
+        {
+            if (held.Add(key)) down.Add(key);
+        }
         public static void Release(KeyCode key) => held.Remove(key);
 
         // One frame of the given real seconds.
@@ -59,6 +65,7 @@ namespace UnityEngine
                 b.Send("Start");
             }
             foreach (var b in Behaviours()) b.Send("Update");
+            down.Clear();
             foreach (var b in Behaviours()) b.AdvanceRoutines();
             foreach (var a in Live<Animation>()) a.time += Time.deltaTime;
             if (sceneToLoad == null) return;

@@ -126,6 +126,8 @@ namespace UnityEngine
             Resume(r);
         }
 
+        public void StopAllCoroutines() => routines.Clear();
+
         // Runs a coroutine to its next yield; WaitForSeconds waits in scaled time, anything else a frame.
         void Resume(Routine r)
         {
