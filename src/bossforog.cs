@@ -13,7 +13,7 @@ public class bossforog : MonoBehaviour
 	public virtual void Update()
 	{
 		// Spins only while the object named HP reports nonzero hitpoints.
-		if (((bosshp)GameObject.Find("HP").GetComponent(typeof(bosshp))).Hitpoints != 0)
+		if (GameObject.Find("HP").GetComponent<bosshp>().Hitpoints != 0)
 		{
 			transform.Rotate(Vector3.up, Time.deltaTime * RotationSpeed, Space.Self);
 		}

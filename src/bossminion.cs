@@ -45,12 +45,12 @@ public class bossminion : MonoBehaviour
 			Minion.transform.Translate(0, -Time.deltaTime * Speed, 0);
 		}
 		// Each boost fires once, so Speed goes from 10 to 15 at two hitpoints and to 20 at one.
-		if (((bosshp)GameObject.Find("HP").GetComponent(typeof(bosshp))).Hitpoints == 2 && !SpeedBoostOne)
+		if (GameObject.Find("HP").GetComponent<bosshp>().Hitpoints == 2 && !SpeedBoostOne)
 		{
 			Speed += 5;
 			SpeedBoostOne = true;
 		}
-		if (((bosshp)GameObject.Find("HP").GetComponent(typeof(bosshp))).Hitpoints == 1 && !SpeedBoostTwo)
+		if (GameObject.Find("HP").GetComponent<bosshp>().Hitpoints == 1 && !SpeedBoostTwo)
 		{
 			Speed += 5;
 			SpeedBoostTwo = true;

@@ -37,7 +37,7 @@ public class csoleesik : MonoBehaviour
 		bool a = true;
 		// Reads trig from the falleesiktrigger on the object named csoleesiktrigger every frame.
 		// megy makes the sound and animation start once.
-		isTriggered = ((falleesiktrigger)GameObject.Find("csoleesiktrigger").GetComponent(typeof(falleesiktrigger))).trig;
+		isTriggered = GameObject.Find("csoleesiktrigger").GetComponent<falleesiktrigger>().trig;
 		if (!megy && isTriggered == a)
 		{
 			sound.Play();

@@ -39,8 +39,8 @@ public class enemy : MonoBehaviour
 	{
 		bool a = true;
 		// meghalt and killer copy the trig flags of enemymove and killerenemy every frame.
-		meghalt = ((enemymove)MoverObject.GetComponent(typeof(enemymove))).trig;
-		killer = ((killerenemy)KillerObject.GetComponent(typeof(killerenemy))).trig;
+		meghalt = MoverObject.GetComponent<enemymove>().trig;
+		killer = KillerObject.GetComponent<killerenemy>().trig;
 		if (!megy && meghalt == a)
 		{
 			anim.Play();
@@ -50,7 +50,7 @@ public class enemy : MonoBehaviour
 		// A touch kills only while the enemy is alive.
 		if (killer == a && !meghalt)
 		{
-			((enemymove)MoverObject.GetComponent(typeof(enemymove))).irany = 3;
+			MoverObject.GetComponent<enemymove>().irany = 3;
 			Time.timeScale = 0.1f;
 			Destroy(GameObject.Find("Player").GetComponent("OVRPlayerController"));
 			StartCoroutine(idozito());

@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using Boo.Lang.Runtime;
 
 [Serializable]
 public class enemymove : MonoBehaviour
@@ -21,9 +20,9 @@ public class enemymove : MonoBehaviour
 
 	public int irany;
 
-	public object rb;
+	public Rigidbody rb;
 
-	public object sc;
+	public SphereCollider sc;
 
 	public enemymove()
 	{
@@ -47,8 +46,8 @@ public class enemymove : MonoBehaviour
 	public void Update()
 	{
 		bool flag = true;
-		balra = ((enemytrigger1)obj1.GetComponent(typeof(enemytrigger1))).trig;
-		jobbra = ((enemytrigger2)obj2.GetComponent(typeof(enemytrigger2))).trig;
+		balra = obj1.GetComponent<enemytrigger1>().trig;
+		jobbra = obj2.GetComponent<enemytrigger2>().trig;
 		if (jobbra == flag && !trig)
 		{
 			irany = 0;
@@ -63,19 +62,19 @@ public class enemymove : MonoBehaviour
 		// touch, stops all movement from the next frame.
 		if (irany == 0)
 		{
-			base.transform.Translate(-Time.deltaTime * (float)sebesseg, 0f, 0f);
+			base.transform.Translate(-Time.deltaTime * sebesseg, 0f, 0f);
 		}
 		else if (irany == 1)
 		{
-			base.transform.Translate(Time.deltaTime * (float)sebesseg, 0f, 0f);
+			base.transform.Translate(Time.deltaTime * sebesseg, 0f, 0f);
 		}
 		if (trig == flag)
 		{
 			irany = 3;
 			// Runs every frame while trig stays true, so both components get destroyed again after
 			// the first pass.
-			UnityEngine.Object.Destroy((UnityEngine.Object)RuntimeServices.Coerce(rb, typeof(UnityEngine.Object)));
-			UnityEngine.Object.Destroy((UnityEngine.Object)RuntimeServices.Coerce(sc, typeof(UnityEngine.Object)));
+			UnityEngine.Object.Destroy(rb);
+			UnityEngine.Object.Destroy(sc);
 		}
 	}
 }

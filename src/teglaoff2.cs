@@ -46,7 +46,7 @@ void OnTriggerExit(Collider other)
  // second.
  if (trig == false)
  
-  if (((gomb2)GameObject.Find("gomb2").GetComponent(typeof(gomb2))).lo == igaz)
+  if (GameObject.Find("gomb2").GetComponent<gomb2>().lo == igaz)
   
 obj3.transform.Translate(-Time.deltaTime*3, -Time.deltaTime*40 ,0) ;
   
@@ -56,15 +56,15 @@ obj3.transform.Translate(-Time.deltaTime*3, -Time.deltaTime*40 ,0) ;
   if ((trig == igaz) && (megy == false))
   
   {
-  ((gomb2)GameObject.Find ("gomb2").GetComponent(typeof(gomb2))).lo = false ;
-  ((bosshp)GameObject.Find("HP").GetComponent(typeof(bosshp))).Hitpoints =  ((bosshp)GameObject.Find("HP").GetComponent(typeof(bosshp))).Hitpoints - 1 ;
+  GameObject.Find ("gomb2").GetComponent<gomb2>().lo = false ;
+  GameObject.Find("HP").GetComponent<bosshp>().Hitpoints =  GameObject.Find("HP").GetComponent<bosshp>().Hitpoints - 1 ;
    // Above 3 HP the RotationSpeed of the enemy's bossforog rises by 20 with each hit.
-   if (((bosshp)GameObject.Find("HP").GetComponent(typeof(bosshp))).Hitpoints > 3)
+   if (GameObject.Find("HP").GetComponent<bosshp>().Hitpoints > 3)
  
- ((bossforog)GameObject.Find("enemy").GetComponent(typeof(bossforog))).RotationSpeed = ((bossforog)GameObject.Find("enemy").GetComponent(typeof(bossforog))).RotationSpeed+20 ;
+ GameObject.Find("enemy").GetComponent<bossforog>().RotationSpeed = GameObject.Find("enemy").GetComponent<bossforog>().RotationSpeed+20 ;
    
     // At exactly 3 HP obj4 appears, and only on the hit that lands there.
-    if (((bosshp)GameObject.Find("HP").GetComponent(typeof(bosshp))).Hitpoints == 3)
+    if (GameObject.Find("HP").GetComponent<bosshp>().Hitpoints == 3)
  
  obj4.SetActive(true);
    

@@ -41,7 +41,7 @@ void OnTriggerExit(Collider other)
   bool igaz = true;
   
   // Looks the object up by name every frame; it must exist or this throws.
-  isTriggered = ((trigger)GameObject.Find("trigger").GetComponent(typeof(trigger))).trig;
+  isTriggered = GameObject.Find("trigger").GetComponent<trigger>().trig;
   
  if ((trig == igaz) && (isTriggered == igaz) && (mehet == false))
  

@@ -40,7 +40,7 @@ void OnTriggerExit(Collider other)
  {
  bool igaz = true;
  // obj1 must carry a tusketrigger component.
- isTriggered = ((tusketrigger)obj1.GetComponent(typeof(tusketrigger))).trig;
+ isTriggered = obj1.GetComponent<tusketrigger>().trig;
  if ((megy == false) && (isTriggered == igaz))
   
   {
