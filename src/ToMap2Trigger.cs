@@ -22,9 +22,8 @@ public class ToMap2Trigger : MonoBehaviour
 	}
 	public virtual void Update()
 	{
-		bool a = true;
 		// Loads map2 on the first Update after the player enters; exiting clears the flag.
-		if (trig == a)
+		if (trig)
 		{
 			SceneManager.LoadScene("map2");
 		}

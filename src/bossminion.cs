@@ -26,7 +26,6 @@ public class bossminion : MonoBehaviour
 	}
 	public virtual void Update()
 	{
-		bool z = true;
 		// Bounces between y 15.73 and -20.05. irany 1 moves up and 2 moves down.
 		if (Minion.transform.position.y > 15.73f)
 		{
@@ -55,7 +54,7 @@ public class bossminion : MonoBehaviour
 			Speed += 5;
 			SpeedBoostTwo = true;
 		}
-		if (trig == z)
+		if (trig)
 		{
 			Time.timeScale = 0.2f;
 			Destroy(GameObject.Find("Player").GetComponent("OVRPlayerController"));

@@ -19,8 +19,7 @@ public class checkpoint : MonoBehaviour
 	}
 	public virtual void Update()
 	{
-		bool a = true;
-		if (trig == a)
+		if (trig)
 		{
 			Marker.SetActive(false);
 		}

@@ -8,10 +8,9 @@ public class checkpointplayer : MonoBehaviour
 	public GameObject SpareObject;
 	public virtual void Start()
 	{
-		bool mi = true;
 		// checkpoint2 is checked second, so its position wins when both are set. Only x and y
 		// change; z keeps its scene value.
-		if (checkpoint.trig == mi)
+		if (checkpoint.trig)
 		{
 			Vector3 position = PlayerObject.transform.position;
 			position.x = 96.1f;
@@ -20,7 +19,7 @@ public class checkpointplayer : MonoBehaviour
 			position.y = 8.51f;
 			PlayerObject.transform.position = position;
 		}
-		if (checkpoint2.trig == mi)
+		if (checkpoint2.trig)
 		{
 			Vector3 position = PlayerObject.transform.position;
 			position.x = 227.67f;

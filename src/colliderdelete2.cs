@@ -33,9 +33,8 @@ public class colliderdelete2 : MonoBehaviour
 	}
 	public virtual void Update()
 	{
-		bool a = true;
 		// megy limits this to one run, even if the player leaves and enters again.
-		if (trig == a && !megy)
+		if (trig && !megy)
 		{
 			StartCoroutine(SwapAfterDelay());
 			TriggerObject.SetActive(false);

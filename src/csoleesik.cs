@@ -34,17 +34,16 @@ public class csoleesik : MonoBehaviour
 	}
 	public virtual void Update()
 	{
-		bool a = true;
 		// Reads trig from the falleesiktrigger on the object named csoleesiktrigger every frame.
 		// megy makes the sound and animation start once.
 		isTriggered = GameObject.Find("csoleesiktrigger").GetComponent<falleesiktrigger>().trig;
-		if (!megy && isTriggered == a)
+		if (!megy && isTriggered)
 		{
 			sound.Play();
 			anim.Play();
 			megy = true;
 		}
-		if (trigger == a)
+		if (trigger)
 		{
 			// At timeScale 0.04, the 0.1 second wait below lasts about 2.5 real seconds.
 			Time.timeScale = 0.04f;

@@ -22,9 +22,8 @@ public class end3to4 : MonoBehaviour
 	}
 	public virtual void Update()
 	{
-		bool a = true;
 		// Loads map4 on the first Update after the player enters; exiting clears the flag.
-		if (trig == a)
+		if (trig)
 		{
 			SceneManager.LoadScene("map4");
 		}

@@ -22,9 +22,8 @@ public class endlast : MonoBehaviour
 	}
 	public virtual void Update()
 	{
-		bool a = true;
 		// Loads end on the first Update after the player enters; exiting clears the flag.
-		if (trig == a)
+		if (trig)
 		{
 			SceneManager.LoadScene("end");
 		}

@@ -22,9 +22,8 @@ public class endtoboss : MonoBehaviour
 	}
 	public virtual void Update()
 	{
-		bool a = true;
 		// Loads bossfight on the first Update after the player enters; exiting clears the flag.
-		if (trig == a)
+		if (trig)
 		{
 			SceneManager.LoadScene("bossfight");
 		}

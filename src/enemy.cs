@@ -37,18 +37,17 @@ public class enemy : MonoBehaviour
 	}
 	public virtual void Update()
 	{
-		bool a = true;
 		// meghalt and killer copy the trig flags of enemymove and killerenemy every frame.
 		meghalt = MoverObject.GetComponent<enemymove>().trig;
 		killer = KillerObject.GetComponent<killerenemy>().trig;
-		if (!megy && meghalt == a)
+		if (!megy && meghalt)
 		{
 			anim.Play();
 			sound.Play();
 			megy = true;
 		}
 		// A touch kills only while the enemy is alive.
-		if (killer == a && !meghalt)
+		if (killer && !meghalt)
 		{
 			MoverObject.GetComponent<enemymove>().irany = 3;
 			Time.timeScale = 0.1f;
@@ -56,7 +55,7 @@ public class enemy : MonoBehaviour
 			StartCoroutine(idozito());
 		}
 		// CorpseObject is destroyed 3 seconds after enemydie stops playing.
-		if (meghalt == a && !anim.IsPlaying("enemydie"))
+		if (meghalt && !anim.IsPlaying("enemydie"))
 		{
 			StartCoroutine(torol());
 		}

@@ -34,15 +34,14 @@ public class enemyfollowu : MonoBehaviour {
   void Update()
   {
 
-      bool Yes = true;
       trig = obj1.GetComponent<enemyupfollowy>().trig;
-      if (trig == Yes )
+      if (trig)
       {
           obj3.transform.position = new Vector3(obj3.transform.position.x, obj4.transform.position .y, obj3.transform.position.z);
       }
       // This runs every frame the player stays inside, so the slowdown and the restart coroutine
       // repeat until the scene reloads.
-      if (trigger == Yes)
+      if (trigger)
       {
           Time.timeScale = 0.2F;
           Destroy(GameObject.Find("Player").GetComponent("OVRPlayerController"));

@@ -45,16 +45,15 @@ public class enemymove : MonoBehaviour
 
 	public void Update()
 	{
-		bool flag = true;
 		balra = obj1.GetComponent<enemytrigger1>().trig;
 		jobbra = obj2.GetComponent<enemytrigger2>().trig;
-		if (jobbra == flag && !trig)
+		if (jobbra && !trig)
 		{
 			irany = 0;
 		}
 		// Checked after the right marker, so if both markers report a hit in one frame the enemy
 		// heads right.
-		if (balra == flag && !trig)
+		if (balra && !trig)
 		{
 			irany = 1;
 		}
@@ -68,7 +67,7 @@ public class enemymove : MonoBehaviour
 		{
 			base.transform.Translate(Time.deltaTime * sebesseg, 0f, 0f);
 		}
-		if (trig == flag)
+		if (trig)
 		{
 			irany = 3;
 			// Runs every frame while trig stays true, so both components get destroyed again after

@@ -28,21 +28,20 @@ public class enemyupanim : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 
-      bool Yes = true;
       trig = obj1.GetComponent<enemyuptrigger>().trig;
       // megy makes the animation start only once. After that, obj2 is destroyed as soon as neither
       // "enemyup" nor "enemyup1" is playing.
-      if (trig == Yes && !megy)
+      if (trig && !megy)
       {
           anim.Play();
           megy = true;
       }
-      if (megy == Yes && !anim.IsPlaying("enemyup") && !anim.IsPlaying("enemyup1"))
+      if (megy && !anim.IsPlaying("enemyup") && !anim.IsPlaying("enemyup1"))
           Destroy(obj2);
      
       // Touching the enemy starts the death sequence, and it is restarted every frame while
       // contact lasts.
-      if (trigger == Yes)
+      if (trigger)
       {
           Time.timeScale = 0.04F;
           Destroy(GameObject.Find("Player").GetComponent("OVRPlayerController"));

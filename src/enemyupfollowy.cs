@@ -20,9 +20,8 @@ public class enemyupfollowy : MonoBehaviour {
   // Update is called once per frame
   void Update () 
   {
-      bool Yes = true;
       // Once the player enters, ob is deactivated. Leaving the zone does not reactivate it.
-      if (trig == Yes)
+      if (trig)
       ob.SetActive(false);
       
   }

@@ -32,11 +32,10 @@ public class falleesik : MonoBehaviour {
 	// Update is called once per frame
 	void Update () 
   {
-      bool Yes = true;
       // The trigger is looked up by name every frame, so an object named "FALLEESIKTRIGGER" with a
       // falleesiktrigger must exist.
       isTriggered = GameObject.Find("FALLEESIKTRIGGER").GetComponent<falleesiktrigger>().trig;
-      if (!megy && isTriggered == Yes)
+      if (!megy && isTriggered)
       {
           sound.Play();
           anim.Play();
@@ -44,12 +43,12 @@ public class falleesik : MonoBehaviour {
       }
 
       // obj1 is removed once the "aranykockafel" clip is playing after the start.
-      if (anim.IsPlaying("aranykockafel") && megy ==Yes)
+      if (anim.IsPlaying("aranykockafel") && megy)
         Destroy(obj1);
 
 
       // Touching the falling block kills the player and restarts the level.
-      if (trigger == Yes)
+      if (trigger)
       {
           Time.timeScale = 0.04F;
           Destroy(GameObject.Find("Player").GetComponent("OVRPlayerController"));

@@ -31,10 +31,9 @@ public class felrelokotrigger : MonoBehaviour {
 	// Update is called once per frame
 	void Update () 
   {
-      bool Yes = true;
       // megy latches, so the sound and animation play only on the first entry. Re-entering does
       // nothing.
-      if (trig == Yes && !megy)
+      if (trig && !megy)
       {
          sound.Play();
          anim.Play();

@@ -31,9 +31,8 @@ public class foldleesik : MonoBehaviour {
 	// Update is called once per frame
 	void Update () 
   {
-      bool Yes = true;
       // This starts from its own trigger zone and has no death or restart path.
-      if (!megy && this.trigger == Yes)
+      if (!megy && this.trigger)
       {
           sound.Play();
           anim.Play();
@@ -41,7 +40,7 @@ public class foldleesik : MonoBehaviour {
       }
 
       // obj1 is destroyed while the "aranykockafel" clip plays.
-      if (anim.IsPlaying("aranykockafel") && megy == Yes)
+      if (anim.IsPlaying("aranykockafel") && megy)
         Destroy(obj1);
 
 	}

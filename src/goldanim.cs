@@ -32,9 +32,8 @@ public class goldanim : MonoBehaviour {
 	// Update is called once per frame
 	void Update () 
   {
-      bool Yes = true;
       // megy latches, so the sound and animation run only on the first entry.
-      if (!megy && trig == Yes)
+      if (!megy && trig)
       {
         sound.Play();
         anim.Play();
@@ -43,7 +42,7 @@ public class goldanim : MonoBehaviour {
 
       // After the animation ends, the texture switches to mat2. It is reassigned every frame from
       // then on.
-      if (!anim.IsPlaying("aranykockafel") && megy == Yes)
+      if (!anim.IsPlaying("aranykockafel") && megy)
         rend.material.mainTexture = mat2;
 
 	}

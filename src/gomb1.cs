@@ -17,8 +17,7 @@ public class gomb1 : MonoBehaviour {
 
   void Update()
   {
-      bool Yes = true;
-      if (benyomva == Yes)
+      if (benyomva)
           rend.material.mainTexture = mat2;
       else
           rend.material.mainTexture = mat1;

@@ -11,20 +11,18 @@ public class gomb2 : MonoBehaviour {
   
     void OnTriggerEnter(Collider other)
    {
-        bool Yes = true;
         // This press counts only if gomb1 is already pressed, which forces the order gomb1 then
         // gomb2.
-        if (other.tag == "Player" && GameObject.Find("gomb1").GetComponent<gomb1>().benyomva == Yes)
+        if (other.tag == "Player" && GameObject.Find("gomb1").GetComponent<gomb1>().benyomva)
             benyomva = true;
    }
 
   void Update()
   {
-      bool Yes = true;
-      if (GameObject.Find("gomb1").GetComponent<gomb1>().benyomva == Yes)
+      if (GameObject.Find("gomb1").GetComponent<gomb1>().benyomva)
       {
           rend.material.mainTexture = mat2;
-          if (benyomva == Yes)
+          if (benyomva)
           {
               rend.material.mainTexture = mat3;
               lo = true;

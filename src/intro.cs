@@ -14,8 +14,7 @@ public class intro: MonoBehaviour {
 
   void Update()
   {
-      bool Yes = true;
-      if (trig == Yes)
+      if (trig)
           UnityEngine.SceneManagement.SceneManager.LoadScene("menu");
   }
 }

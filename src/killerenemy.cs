@@ -27,11 +27,8 @@ public class killerenemy : MonoBehaviour
   {
       // The position is copied one axis at a time. The result equals the position of obj1 each
       // frame.
-      float dd = obj1.transform.position.x;
-      transform.position = new Vector3(dd, transform.position.y, transform.position.z);
-      float dd1 = obj1.transform.position.y;
-      transform.position = new Vector3(transform.position.x, dd1, transform.position.z);
-      float dd2 = obj1.transform.position.z;
-      transform.position = new Vector3(transform.position.x, transform.position.y, dd2);
+      transform.position = new Vector3(obj1.transform.position.x, transform.position.y, transform.position.z);
+      transform.position = new Vector3(transform.position.x, obj1.transform.position.y, transform.position.z);
+      transform.position = new Vector3(transform.position.x, transform.position.y, obj1.transform.position.z);
 }
 }

@@ -30,9 +30,8 @@ public class kockaferde : MonoBehaviour {
   // Update is called once per frame
 	void Update () 
   {
-      bool Yes = true;
       // megy latches, so the sound and animation play only on the first entry.
-      if (trig == Yes && !megy)
+      if (trig && !megy)
       {
         sound.Play();
         anim.Play();

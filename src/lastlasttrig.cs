@@ -25,9 +25,8 @@ public class lastlasttrig : MonoBehaviour
   }
   void Update()
   {
-      bool Yes = true;
       // Unassigned slots are skipped. Objects stay active after the player leaves.
-      if (trig == Yes)
+      if (trig)
       {
           if (obj1) obj1.SetActive(true);
           if (obj2) obj2.SetActive(true);

@@ -20,9 +20,8 @@ public class lasttrig : MonoBehaviour
     }
     void Update()
     {
-        bool Yes = true;
         // Empty slots are skipped. Activated objects stay on after the player exits.
-        if (trig == Yes)
+        if (trig)
         {
             if (obj1) obj1.SetActive(true);
             if (obj2) obj2.SetActive(true);

@@ -32,11 +32,10 @@ public class leesokockak : MonoBehaviour {
 	// Update is called once per frame
 	void Update () 
   {
-      bool Yes = true;
       // This reads a falleesiktrigger on the object named "leesokockatrigger", which must exist
       // every frame.
       isTriggered = GameObject.Find("leesokockatrigger").GetComponent<falleesiktrigger>().trig;
-      if (!megy && isTriggered == Yes)
+      if (!megy && isTriggered)
       {
           sound.Play();
           anim.Play();
@@ -45,7 +44,7 @@ public class leesokockak : MonoBehaviour {
 
 
       // Touching the falling blocks kills the player and restarts the level.
-      if (trigger == Yes)
+      if (trigger)
       {
           Time.timeScale = 0.04F;
           Destroy(GameObject.Find("Player").GetComponent("OVRPlayerController"));

@@ -32,9 +32,8 @@ public class leesoszar : MonoBehaviour
 	// Update is called once per frame
 	void Update () 
   {
-      bool Yes = true;
       // megy latches, so the sound and animation run only on the first entry.
-      if (trig == Yes && !megy)
+      if (trig && !megy)
       {
          sound.Play();
          anim.Play();
@@ -42,7 +41,7 @@ public class leesoszar : MonoBehaviour
       }
 
       // ob is destroyed on the first frame the "leesoszar" clip is not playing after the start.
-      if (!anim.IsPlaying("leesoszar") && megy == Yes)
+      if (!anim.IsPlaying("leesoszar") && megy)
           Destroy(ob);
 
 	}

@@ -28,11 +28,10 @@ public class magasfal : MonoBehaviour {
 	// Update is called once per frame
 	void Update () 
   {
-      bool Yes = true;
       this.trigger = ob.GetComponent<magasfaljel>().trig;
       // ob1 appears only while the player is inside this zone and the magasfaljel zone on ob at
       // the same time.
-      if (trig == Yes && this.trigger == Yes)
+      if (trig && this.trigger)
       ob1.SetActive(true);
 	}
 }

@@ -19,9 +19,8 @@ public class magasfaljel : MonoBehaviour {
 
   void Update ()
   {
-      bool Yes = true;
       // ob stays hidden after the player leaves.
-      if (trig == Yes)
+      if (trig)
       ob.SetActive(false);
   }
 }

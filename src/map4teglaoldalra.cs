@@ -21,8 +21,7 @@ public class map4teglaoldalra : MonoBehaviour {
 	// Update is called once per frame
 	void Update () 
   {
-      bool Yes = true;
-      if (trig == Yes && !megy)
+      if (trig && !megy)
       {
           anim.Play();
           megy = true;

@@ -19,10 +19,9 @@ public class megol : MonoBehaviour {
 
   void Update()
   {
-      bool Yes = true;
       // Touching this kills the player. At a timeScale of 0.04, the 0.1 s wait in the coroutine
       // takes about 2.5 real seconds.
-      if (trig == Yes)
+      if (trig)
       {
         Time.timeScale = 0.04F;
         Destroy(GameObject.Find("Player").GetComponent("OVRPlayerController"));

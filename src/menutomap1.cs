@@ -11,10 +11,8 @@ public class menutomap1 : MonoBehaviour {
 	
     void Update()
     {
-  	KeyCode  Numkey = KeyCode.JoystickButton0;
-		    KeyCode  NumKey = KeyCode.H;
 		    // Holding joystick button 0 or H loads "marioscene".
-		    if (Input.GetKey(Numkey) || Input.GetKey(NumKey))
+		    if (Input.GetKey(KeyCode.JoystickButton0) || Input.GetKey(KeyCode.H))
 		    UnityEngine.SceneManagement.SceneManager.LoadScene("marioscene");
     }
 }

@@ -36,8 +36,7 @@ void OnTriggerExit(Collider other)
  
  void  Update () 
  {
- bool igaz = true;
- if (trig == igaz)
+ if (trig)
   {
       // Keeps ob alive across the reload started below.
       kept = ob;

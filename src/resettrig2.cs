@@ -36,10 +36,9 @@ void OnTriggerExit(Collider other)
  
  void  Update ()
  {
- bool igaz = true;
  // Runs every frame while trig is true, so the load is requested repeatedly until the scene
  // changes.
- if (trig == igaz)
+ if (trig)
   UnityEngine.SceneManagement.SceneManager.LoadScene(Application.loadedLevelName);
    
   }

@@ -41,9 +41,8 @@ void OnTriggerExit(Collider other)
  
  void  Update () 
  {
-  bool igaz = true;
  // megy latches after the first run, so leaving and re-entering does nothing.
- if (trig == igaz && (megy == false))
+ if (trig && (megy == false))
   
   {
    sound.Play();

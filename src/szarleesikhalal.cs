@@ -35,8 +35,7 @@ void OnTriggerExit(Collider other)
  
  void  Update () 
  {
-     bool igaz = true;
- if (trig == igaz)
+ if (trig)
   {
   // At 0.04 the game runs at 4% speed.
   Time.timeScale = 0.04f;

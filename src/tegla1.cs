@@ -22,9 +22,8 @@ public class tegla1 : MonoBehaviour {
 
 void  Update () 
  {
-  bool igaz = true;
  // Runs only while obj1 is active; megy stops it from firing twice.
- if ((trig == igaz) && (megy == false) && (obj1.activeSelf == true))
+ if (trig && (megy == false) && (obj1.activeSelf == true))
   {
 
    StartCoroutine (kovetkezo());

@@ -22,9 +22,8 @@ public class tegla2 : MonoBehaviour {
 
 void  Update () 
  {
-  bool igaz = true;
  // Never starts if obj1 is already inactive.
- if ((trig == igaz) && (megy == false) && (obj1.activeSelf == true))
+ if (trig && (megy == false) && (obj1.activeSelf == true))
   {
 
    StartCoroutine (kovetkezo());

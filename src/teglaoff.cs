@@ -38,8 +38,7 @@ void OnTriggerExit(Collider other)
  }
  
  void  Update () {
- bool igaz = true;
-  if ((trig == igaz) && (megy == false))
+  if (trig && (megy == false))
   
   {
   

@@ -40,20 +40,19 @@ void OnTriggerExit(Collider other)
  }
  
  void  Update () {
- bool igaz = true;
  
  // While no enemy is inside, obj3 moves every frame that gomb2.lo is true, at 3 and 40 units per
  // second.
  if (trig == false)
  
-  if (GameObject.Find("gomb2").GetComponent<gomb2>().lo == igaz)
+  if (GameObject.Find("gomb2").GetComponent<gomb2>().lo)
   
 obj3.transform.Translate(-Time.deltaTime*3, -Time.deltaTime*40 ,0) ;
   
  
  
   // megy makes this run once per component, so the boss loses exactly 1 HP.
-  if ((trig == igaz) && (megy == false))
+  if (trig && (megy == false))
   
   {
   GameObject.Find ("gomb2").GetComponent<gomb2>().lo = false ;

@@ -29,9 +29,8 @@ public class trigger : MonoBehaviour {
  void  Update () 
  
  {
-  bool igaz = true;
 
- if (trig == igaz)
+ if (trig)
  {
  obj1.SetActive(true);
  obj2.SetActive(true);

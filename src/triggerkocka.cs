@@ -37,8 +37,7 @@ void OnTriggerExit(Collider other)
  
  void  Update () 
  {
-  bool igaz = true;
- if ((trig == igaz) && (megy == false))
+ if (trig && (megy == false))
  
   {  
    obj1.SetActive(true);

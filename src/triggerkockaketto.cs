@@ -38,12 +38,11 @@ void OnTriggerExit(Collider other)
  void  Update () 
  
  {
-  bool igaz = true;
   
   // Looks the object up by name every frame; it must exist or this throws.
   isTriggered = GameObject.Find("trigger").GetComponent<trigger>().trig;
   
- if ((trig == igaz) && (isTriggered == igaz) && (mehet == false))
+ if (trig && isTriggered && (mehet == false))
  
   {  
    obj1.SetActive(true);

@@ -38,10 +38,9 @@ void OnTriggerExit(Collider other)
  
  void  Update () 
  {
- bool igaz = true;
  // obj1 must carry a tusketrigger component.
  isTriggered = obj1.GetComponent<tusketrigger>().trig;
- if ((megy == false) && (isTriggered == igaz))
+ if ((megy == false) && isTriggered)
   
   {
    sound.Play();
@@ -52,7 +51,7 @@ void OnTriggerExit(Collider other)
   
   
             
-            if (trigger == igaz)
+            if (trigger)
              {
               // 0.99 barely slows time, but it is below 1, which is enough to trigger timescale's
               // sound.

@@ -39,9 +39,8 @@ void OnTriggerExit(Collider other)
  
  void  Update () 
  {
-  bool igaz = true;
  // Leaving and re-entering after the first run does nothing.
- if (trig == igaz && (megy == false))
+ if (trig && (megy == false))
   {
    sound.Play();
    anim.Play();

@@ -30,8 +30,7 @@ void OnTriggerExit(Collider other)
 	
      void  Update () 
  {
-  bool igaz = true;
- if (trig == igaz)
+ if (trig)
   {
   ob.SetActive (false);
   ob1.SetActive (true);

@@ -36,11 +36,10 @@ void OnTriggerExit(Collider other)
  
  void  Update () 
  {
- bool igaz = true;
  
  
      // megy latches, so trigger only matters until the first play.
-     if (megy == false && trigger == igaz) 
+     if (megy == false && trigger) 
   
   {
    anim.Play();

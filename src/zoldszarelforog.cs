@@ -39,9 +39,8 @@ void OnTriggerExit(Collider other)
  
  void  Update () 
  {
-  bool igaz = true;
  // Later entries are ignored once megy is set.
- if (trig == igaz && (megy == false))
+ if (trig && (megy == false))
   {
    anim.Play();
    megy = true;
