@@ -4,7 +4,7 @@ using Xunit;
 
 namespace Tests
 {
-    // Jobs 11 and 12: the patrolling enemy and the boss fight.
+    // The patrolling enemy and the boss fight.
     public class EnemyTests : Scene
     {
         enemymove move;

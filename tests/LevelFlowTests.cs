@@ -4,7 +4,7 @@ using Xunit;
 
 namespace Tests
 {
-    // Jobs 1 to 8: level exits, title and menu, deaths, traps, slow motion, checkpoints, resets, music.
+    // Level exits, title and menu, deaths, traps, slow motion, checkpoints, resets, music.
     public class LevelFlowTests : Scene
     {
         void AssertExit<T>(string scene) where T : MonoBehaviour, new()

@@ -3,7 +3,7 @@ using Xunit;
 
 namespace Tests
 {
-    // Jobs 9 and 10: one-shot scenery, and showing and hiding.
+    // One-shot scenery, and showing and hiding.
     public class SceneryTests : Scene
     {
         // The animation, and the sound where there is one, start on the player's first entry only.
