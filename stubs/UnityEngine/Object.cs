@@ -1,6 +1,5 @@
 // Stand-in for Unity's scene objects (UnityEngine.Object, GameObject, Component, MonoBehaviour):
 // only the members the game's scripts call, doing what Unity does with them. Not Unity itself.
-using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
